@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class pause2 : MonoBehaviour 
+{
+	static public int pause;
+	// Use this for initialization
+	void Start ()
+	{
+		// Starts parked at y = 10, out of view.
+		pause = 0;
+		
+		int w = 10;
+			Vector3 temp = transform.position;
+			temp.y = w;
+			transform.position = temp;
+	}
+	
+
+	void OnMouseDown()
+	
+	{
+		// Acts only while the game is paused (timeScale 0) and ScoreNew.live is not 1.
+		if(Input.GetMouseButtonDown(0) && Time.timeScale == 0 && ScoreNew.live != 1)
+		{
+			
+			pause = 1;
+			int w = 10;
+			Vector3 temp = transform.position;
+			temp.y = w;
+			transform.position = temp;
+			
+			
+		}
+		
+	}
+
+}
