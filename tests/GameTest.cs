@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// The scripts share static fields, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts from empty PlayerPrefs and a first run, in levels as the example builds them.</summary>
+public abstract class GameTest
+{
+	protected readonly List<string> events = new List<string>();
+
+	protected GameTest()
+	{
+		Host.Prefs.Clear();
+		Host.Listen = events.Add;
+		Time.timeScale = 1;
+		sound.aw = 1;
+		lives.currentlive = 0;
+		Levels.Register();
+	}
+
+	protected static GameObject Find(string name) => GameObject.Find(name);
+	protected static string Text(string name) => Find(name).GetComponent<TextMesh>().text;
+	protected static void Click(string name) => Host.Click(Find(name));
+	protected static void Run(float seconds) => Host.Run(seconds);
+
+	protected void Load(string level)
+	{
+		Host.Load(level);
+		events.Clear();
+	}
+}
