@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -24,6 +26,18 @@ public abstract class GameTest
 	protected static string Text(string name) => Find(name).GetComponent<TextMesh>().text;
 	protected static void Click(string name) => Host.Click(Find(name));
 	protected static void Run(float seconds) => Host.Run(seconds);
+	protected static List<GameObject> All(string name) => Host.Scene.Where(o => o.name == name).ToList();
+	protected static float Y(string name) => Find(name).transform.position.y;
+
+	/// <summary>Runs frames until the condition holds, for what the game leaves to chance.</summary>
+	protected static void RunUntil(Func<bool> condition, float seconds = 300)
+	{
+		for (; !condition(); seconds -= Host.FrameSeconds)
+		{
+			Assert.True(seconds > 0, "the condition never held");
+			Run(Host.FrameSeconds);
+		}
+	}
 
 	protected void Load(string level)
 	{

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -28,5 +29,52 @@ public class SceneFlowTests : GameTest
 		var expected = Host.Level == "loading" ? "game" : "game2";
 		Run(0.02f);
 		Assert.Equal(expected, Host.Level);
+	}
+
+	[Fact]
+	public void EscapeQuitsFromTheMenuAndReturnsToTheMenuElsewhereAndExitsQuit()
+	{
+		Load("menu");
+		Host.Press(KeyCode.Escape);
+		Run(0.02f);
+		Assert.Equal(new[] { "quit" }, events.Where(e => e == "quit"));
+		foreach (var level in new[] { "game", "store" })
+		{
+			Load(level);
+			Host.Press(KeyCode.Escape);
+			Run(0.02f);
+			Assert.Equal("menu", Host.Level);
+		}
+		Load("menu");
+		Click("exit");
+		Assert.Contains("quit", events);
+		Load("game");
+		Click("exit2");
+		Assert.Contains("quit", events);
+	}
+
+	[Fact]
+	public void ShopPagesTurnAfterHalfASecondAndMenuButtonsLoadTheirLevels()
+	{
+		Load("store");
+		Click("next");
+		Run(0.46f);
+		Assert.Equal("store", Host.Level);
+		Run(0.06f);
+		Assert.Equal("store2", Host.Level);
+		Click("prev");
+		Run(0.52f);
+		Assert.Equal("store", Host.Level);
+		Click("menu");
+		Run(0.52f);
+		Assert.Equal("menu", Host.Level);
+		Click("store");
+		Run(0.52f);
+		Assert.Equal("store", Host.Level);
+		Load("game");
+		Click("main_menu");
+		Run(0.02f);
+		Assert.Equal("menu", Host.Level);
+		Assert.Contains("tween punch main_menu", events);
 	}
 }
