@@ -62,15 +62,12 @@ public class SceneFlowTests : GameTest
 		Assert.Equal("store", Host.Level);
 		Run(0.06f);
 		Assert.Equal("store2", Host.Level);
-		Click("prev");
-		Run(0.52f);
-		Assert.Equal("store", Host.Level);
-		Click("menu");
-		Run(0.52f);
-		Assert.Equal("menu", Host.Level);
-		Click("store");
-		Run(0.52f);
-		Assert.Equal("store", Host.Level);
+		foreach (var (button, level) in new[] { ("prev", "store"), ("menu", "menu"), ("store", "store") })
+		{
+			Click(button);
+			Run(0.52f);
+			Assert.Equal(level, Host.Level);
+		}
 		Load("game");
 		Click("main_menu");
 		Run(0.02f);
