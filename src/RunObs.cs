@@ -16,6 +16,11 @@ public class runObs : MonoBehaviour
 {
 	flag = 0;
 }
+
+	void Start ()
+{
+	InvokeRepeating("Obs", 1, 3);
+}
 	
 	
 	void Obs ()

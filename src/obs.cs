@@ -17,6 +17,10 @@ public class obs : MonoBehaviour
     public virtual void Awake() {
         flag = 0;
     }
+
+    public virtual void Start() {
+        InvokeRepeating("Obs", 1, 3);
+    }
     
     public virtual void Obs() {
         i = UnityEngine.Random.Range(0, Obstacle.Length);
@@ -38,10 +42,12 @@ public class obs : MonoBehaviour
             if (flag == 0) {
                 flag = 1;
                 lives.currentlive--;
+                ScoreNew.live = 1;
+                Time.timeScale = 0;
                 // At zero lives the first-run keys are cleared so the starter items are given
                 // again, and a new game is marked.
                 if (lives.currentlive == 0) {
-                    Destroy(GameObject.Find("damage2"));
+                    Destroy(GameObject.Find("damage0"));
                     PlayerPrefs.SetInt("first", 0);
                     PlayerPrefs.SetInt("first3", 0);
                     PlayerPrefs.SetInt("first4", 0);
@@ -56,6 +62,7 @@ public class obs : MonoBehaviour
                 yield return new WaitForSeconds(0.1f);
             }
         }
+        coin.point = 0;
     }
     
     public virtual void Main() {}

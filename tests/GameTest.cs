@@ -19,6 +19,7 @@ public abstract class GameTest
 		Time.timeScale = 1;
 		sound.aw = 1;
 		lives.currentlive = 0;
+		coin.point = 0;
 		Levels.Register();
 	}
 
