@@ -28,10 +28,14 @@ public class pause : MonoBehaviour
 		if(Input.GetMouseButtonDown(0) && Time.timeScale == 1)
 		{
 			paused = 1;
+			Time.timeScale = 0;
 			int w = 10;
 			Vector3 temp = transform.position;
 			temp.y = w;
 			transform.position = temp;
+			temp = GameObject.Find("pause2").transform.position;
+			temp.y = 4.82f;
+			GameObject.Find("pause2").transform.position = temp;
 		}
 		
 		

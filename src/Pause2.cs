@@ -24,10 +24,14 @@ public class pause2 : MonoBehaviour
 		{
 			
 			pause = 1;
+			Time.timeScale = 1;
 			int w = 10;
 			Vector3 temp = transform.position;
 			temp.y = w;
 			transform.position = temp;
+			temp = GameObject.Find("pause").transform.position;
+			temp.y = 4.82f;
+			GameObject.Find("pause").transform.position = temp;
 			
 			
 		}
