@@ -7,7 +7,7 @@ using System.Linq;
 using UnityEngine;
 
 const string prefsFile = "playerprefs.txt";
-var keys = new Dictionary<string, KeyCode> { ["escape"] = KeyCode.Escape };
+var keys = new Dictionary<string, KeyCode> { ["escape"] = KeyCode.Escape, ["left"] = KeyCode.LeftArrow, ["right"] = KeyCode.RightArrow };
 bool quit = false;
 Host.Listen = line =>
 {

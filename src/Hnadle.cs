@@ -18,6 +18,18 @@ public class Hnadle : MonoBehaviour
         time = 0;
         flag = 0;
     }
+
+    public virtual void Update() {
+        bool left = (Keyboard.key == 1 && Input.GetKeyDown(KeyCode.LeftArrow)) || (Mouse.mouse == 1 && Input.GetMouseButtonDown(0) && Input.mousePosition.x < Screen.width / 2);
+        bool right = (Keyboard.key == 1 && Input.GetKeyDown(KeyCode.RightArrow)) || (Mouse.mouse == 1 && Input.GetMouseButtonDown(0) && Input.mousePosition.x >= Screen.width / 2);
+        float x = balloon.position.x;
+        if (left && x > -2)
+            x -= 1;
+        if (right && x < 2)
+            x += 1;
+        balloon.position = new Vector3(x, balloon.position.y, balloon.position.z);
+        lives.col = (int)x;
+    }
     
     public virtual void Main() {}
 }

@@ -31,7 +31,7 @@ namespace UnityEngine
 		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
 	}
 
-	public enum KeyCode { Escape }
+	public enum KeyCode { Escape, LeftArrow, RightArrow }
 	public enum ScreenOrientation { Portrait, LandscapeLeft, LandscapeRight }
 
 	public static class Mathf
@@ -56,12 +56,14 @@ namespace UnityEngine
 	public static class Screen
 	{
 		public static ScreenOrientation orientation { get; set; }
+		public static int width => 1024;
 	}
 
 	public static class Input
 	{
 		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
 		internal static bool mouseDown;
+		public static Vector3 mousePosition;
 		public static bool GetKeyDown(KeyCode key) => keys.Contains(key);
 		public static bool GetMouseButtonDown(int button) => button == 0 && mouseDown;
 	}
@@ -326,7 +328,11 @@ namespace UnityEngine
 		public static void Press(KeyCode key) { Input.keys.Add(key); }
 
 		/// <summary>The mouse is pressed at screen x for the next frame.</summary>
-		public static void MouseAt(float x) { Input.mouseDown = true; }
+		public static void MouseAt(float x)
+		{
+			Input.mouseDown = true;
+			Input.mousePosition = new Vector3(x, 0, 0);
+		}
 
 		/// <summary>The GUI button with that label is pressed in the next OnGUI pass.</summary>
 		public static void Gui(string label) { pressedGui = label; }
