@@ -53,4 +53,13 @@ public class MenuTests : GameTest
 		Run(0.02f);
 		Assert.Equal(new[] { "log Player Connected Event received" }, events.Where(e => e.StartsWith("log")));
 	}
+
+	[Fact]
+	public void HelpIsMarkedByAClick()
+	{
+		Load("menu");
+		Run(0.02f);
+		Click("help");
+		Assert.Equal(1, help.i);
+	}
 }

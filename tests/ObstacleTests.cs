@@ -85,4 +85,20 @@ public class ObstacleTests : GameTest
 		Assert.Equal(2, lives.currentlive);
 		Assert.Equal(0.1f, ScoreNew.score, 3);
 	}
+
+	[Fact]
+	public void LivesComeFromTheStoredExtraLives()
+	{
+		PlayerPrefs.SetInt("life", 3);
+		Load("game");
+		Assert.Equal((4, 1), (lives.currentlive, PlayerPrefs.GetInt("life")));
+		Assert.NotNull(Find("damage3"));
+
+		lives.currentlive = 0;
+		Load("game");
+		Assert.Equal((3, 0), (lives.currentlive, PlayerPrefs.GetInt("life")));
+		Run(0.02f);
+		Assert.Null(Find("damage3"));
+		Assert.NotNull(Find("damage2"));
+	}
 }
