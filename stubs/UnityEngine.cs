@@ -208,9 +208,7 @@ namespace UnityEngine
 		public Transform FindChild(string name) => children.FirstOrDefault(c => c.name == name);
 	}
 
-	public class Behaviour : Component { }
-
-	public class MonoBehaviour : Behaviour
+	public class MonoBehaviour : Component
 	{
 		internal bool started;
 
@@ -227,13 +225,13 @@ namespace UnityEngine
 		public string text;
 	}
 
-	public class AudioSource : Behaviour
+	public class AudioSource : Component
 	{
 		public float volume = 1;
 		public void Play() { Host.Emit("sound " + name + " " + Host.Number(volume)); }
 	}
 
-	public class Camera : Behaviour
+	public class Camera : Component
 	{
 		public float aspect;
 	}
@@ -353,7 +351,7 @@ namespace UnityEngine
 		static void Frame()
 		{
 			Time.deltaTime = FrameSeconds * Time.timeScale;
-			now += Time.deltaTime;
+			now += Math.Round(Time.deltaTime, 6);
 			StartAll();
 			foreach (var behaviour in Behaviours())
 				Call(behaviour, "Update");
