@@ -15,8 +15,8 @@ Host.Listen = line =>
 	quit |= line == "quit";
 };
 if (File.Exists(prefsFile))
-	foreach (var pair in File.ReadAllText(prefsFile).Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
-		Host.Prefs[pair.Split('=')[0]] = int.Parse(pair.Split('=')[1]);
+	foreach (var pair in File.ReadAllText(prefsFile).Split((char[])null, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Split('=')))
+		Host.Prefs[pair[0]] = int.Parse(pair[1]);
 Levels.Register();
 Host.Load("menu");
 
@@ -60,7 +60,9 @@ while (!quit && (command = Console.ReadLine()) != null)
 			break;
 	}
 }
-File.WriteAllText(prefsFile, string.Join(" ", Host.Prefs.Select(p => p.Key + "=" + p.Value)) + "\n");
+File.WriteAllText(prefsFile, Prefs() + "\n");
+
+static string Prefs() => string.Join(" ", Host.Prefs.Select(p => p.Key + "=" + p.Value));
 
 static void Show()
 {
@@ -77,5 +79,5 @@ static void Show()
 			line += " volume " + Host.Number(audio.volume);
 		Console.WriteLine(line);
 	}
-	Console.WriteLine("prefs " + string.Join(" ", Host.Prefs.Select(p => p.Key + "=" + p.Value)));
+	Console.WriteLine("prefs " + Prefs());
 }

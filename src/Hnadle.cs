@@ -20,8 +20,9 @@ public class Hnadle : MonoBehaviour
     }
 
     public virtual void Update() {
-        bool left = (Keyboard.key == 1 && Input.GetKeyDown(KeyCode.LeftArrow)) || (Mouse.mouse == 1 && Input.GetMouseButtonDown(0) && Input.mousePosition.x < Screen.width / 2);
-        bool right = (Keyboard.key == 1 && Input.GetKeyDown(KeyCode.RightArrow)) || (Mouse.mouse == 1 && Input.GetMouseButtonDown(0) && Input.mousePosition.x >= Screen.width / 2);
+        bool press = Mouse.mouse == 1 && Input.GetMouseButtonDown(0);
+        bool left = (Keyboard.key == 1 && Input.GetKeyDown(KeyCode.LeftArrow)) || (press && Input.mousePosition.x < Screen.width / 2);
+        bool right = (Keyboard.key == 1 && Input.GetKeyDown(KeyCode.RightArrow)) || (press && Input.mousePosition.x >= Screen.width / 2);
         float x = balloon.position.x;
         if (left && x > -2)
             x -= 1;

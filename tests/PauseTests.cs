@@ -17,10 +17,11 @@ public class PauseTests : GameTest
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(4.82f, Y("pause2"));
 		var moving = new[] { "score", "mill", "tread", "helpmove" }.Concat(Host.Scene.Where(o => o.name.EndsWith("(Clone)")).Select(o => o.name)).ToList();
-		var still = moving.Select(n => (Text: Find(n).GetComponent<TextMesh>()?.text, Find(n).transform.position)).ToList();
+		var snapshot = () => moving.Select(n => (Text: Find(n).GetComponent<TextMesh>()?.text, Find(n).transform.position)).ToList();
+		var still = snapshot();
 		Click("powern");
 		Run(5);
-		Assert.Equal(still, moving.Select(n => (Text: Find(n).GetComponent<TextMesh>()?.text, Find(n).transform.position)));
+		Assert.Equal(still, snapshot());
 		Assert.Equal(0, Find("Main Camera").GetComponent<AudioSource>().volume);
 		Assert.Equal(0, Powern.power);
 		Assert.Equal("1", Text("powern"));
