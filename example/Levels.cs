@@ -94,7 +94,7 @@ public static class Levels
 			player.AddComponent<crocodile>();
 		player.AddComponent<obs>().Obstacle = new[] { obstaclePrefab };
 		player.AddComponent<AudioSource>();
-		Add("handle").AddComponent<Hnadle>().balloon = player.transform;
+		Add("handle").AddComponent<Handle>().balloon = player.transform;
 		var score = WithText(Add("score"));
 		score.AddComponent<ScoreNew>();
 		score.AddComponent<AudioSource>();

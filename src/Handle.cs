@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [System.Serializable]
-public class Hnadle : MonoBehaviour
+public class Handle : MonoBehaviour
 {
     [NonSerialized]
     public static float time;
