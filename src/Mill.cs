@@ -23,9 +23,8 @@ public class mill : MonoBehaviour
 			if(transform.position.y<=-11) 
 			{
 				
-				float d2 = transform.position.y+30;
 		Vector3 temp = transform.position;
-		temp.y = d2;
+		temp.y += 30;
 		transform.position = temp;
 			}
 		

@@ -19,9 +19,8 @@ public class mill2 : MonoBehaviour
 			if(transform.position.y<=-12) 
 			{
 				
-				float d2 = transform.position.y+37.41f;
 		Vector3 temp = transform.position;
-		temp.y = d2;
+		temp.y += 37.41f;
 		transform.position = temp;
 			}
 		

@@ -12,9 +12,8 @@ public class pause : MonoBehaviour
 		// The button is moved into view at y = 4.82 only after the start button set az.
 		if(start.az == 1)
 			{
-				float d = 4.82f;
 				Vector3 temp = transform.position;
-				temp.y = d;
+				temp.y = 4.82f;
 				transform.position = temp;
 			}
 		
@@ -29,9 +28,8 @@ public class pause : MonoBehaviour
 		{
 			paused = 1;
 			Time.timeScale = 0;
-			int w = 10;
 			Vector3 temp = transform.position;
-			temp.y = w;
+			temp.y = 10;
 			transform.position = temp;
 			temp = GameObject.Find("pause2").transform.position;
 			temp.y = 4.82f;

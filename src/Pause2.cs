@@ -9,9 +9,8 @@ public class pause2 : MonoBehaviour
 		// Starts parked at y = 10, out of view.
 		pause = 0;
 		
-		int w = 10;
 			Vector3 temp = transform.position;
-			temp.y = w;
+			temp.y = 10;
 			transform.position = temp;
 	}
 	
@@ -25,9 +24,8 @@ public class pause2 : MonoBehaviour
 			
 			pause = 1;
 			Time.timeScale = 1;
-			int w = 10;
 			Vector3 temp = transform.position;
-			temp.y = w;
+			temp.y = 10;
 			transform.position = temp;
 			temp = GameObject.Find("pause").transform.position;
 			temp.y = 4.82f;

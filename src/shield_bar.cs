@@ -10,21 +10,18 @@ public class shield_bar : MonoBehaviour
 	public void Start () 
 	{
 	// At start all three pieces are parked off screen (x = 10, time2 at y = -8).
-	int w = 10;
 		Vector3 temp = transform.position;
-		temp.x = w;
+		temp.x = 10;
 		transform.position = temp;
 		
-		int w2 = 10;
 		Vector3 temp2 = GameObject.Find("bar4").transform.position;
-		temp2.x = w2;
+		temp2.x = 10;
 		GameObject.Find("bar4").transform.position = temp2;
 		
 		
 		
-		int w3 = -8;
 		Vector3 temp3 = GameObject.Find("time2").transform.position;
-		temp3.y = w3;
+		temp3.y = -8;
 		GameObject.Find("time2").transform.position = temp3;
 		
 		
@@ -46,19 +43,16 @@ public class shield_bar : MonoBehaviour
 			y = transform.position.y;
 		
 			
-		float d2 = -1.75f;
 		Vector3 temp = transform.position;
-		temp.x = d2;
+		temp.x = -1.75f;
 		transform.position = temp;
 		
-		float d3 = -1.75f;
 		Vector3 temp2 = GameObject.Find("bar4").transform.position;
-		temp2.x = d3;
+		temp2.x = -1.75f;
 		GameObject.Find("bar4").transform.position = temp2;
 		
-		float d4 = -4.15f;
 		Vector3 temp3 = GameObject.Find("time2").transform.position;
-		temp3.y = d4;
+		temp3.y = -4.15f;
 		GameObject.Find("time2").transform.position = temp3;
 			// Drifts down 0.04 units per second; from the parked y of -4.67 to -5.4 is 0.73 units,
 			// about 18 s of shield.
@@ -72,26 +66,22 @@ public class shield_bar : MonoBehaviour
 			// next use.
 			shieldn.power = 0;
 			
-			int w = 10;
 		Vector3 temp4 = transform.position;
-		temp4.x = w;
+		temp4.x = 10;
 		transform.position = temp4;
 		
-		float d = -4.67f;
 		Vector3 temp5 = transform.position;
-		temp5.y = d;
+		temp5.y = -4.67f;
 		transform.position = temp5;
 		
-		int w2 = 10;
 		Vector3 temp6 = GameObject.Find("bar4").transform.position;
-		temp6.x = w2;
+		temp6.x = 10;
 		GameObject.Find("bar4").transform.position = temp6;
 		
 		
 		
-		int w3 = -8;
 		Vector3 temp7 = GameObject.Find("time2").transform.position;
-		temp7.y = w3;
+		temp7.y = -8;
 		GameObject.Find("time2").transform.position = temp7;
 		
 		

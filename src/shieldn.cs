@@ -24,9 +24,8 @@ public class shieldn : MonoBehaviour
 			GetComponent<TextMesh>().text = "" + PlayerPrefs.GetInt ("shield");
 			
 		
-			float d2 = -0.23f;
 		Vector3 temp = transform.parent.position;
-		temp.x = d2;
+		temp.x = -0.23f;
 		// Places the parent button at x = -0.23 whenever this loads.
 		transform.parent.position = temp;
 		

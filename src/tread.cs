@@ -16,9 +16,8 @@ public class tread : MonoBehaviour
 		if(transform.position.y<=-11) 
 			{
 				
-				float d2 = transform.position.y+24;
 		Vector3 temp = transform.position;
-		temp.y = d2;
+		temp.y += 24;
 		transform.position = temp;
 			}
 		// Scrolls a little faster than the mills (+0.045), with x and z held fixed.
