@@ -10,7 +10,7 @@ public class camera : MonoBehaviour
 		// Fixed aspect of 1.70666..., equal to 1024/600.
 		camera.aspect = 1.706666666666667f;
 	
-		if(sound.aw==0)
+		if(sound.on==0)
 			audio.volume = 0;
 		else audio.volume = 0.4f;
 	}
@@ -24,7 +24,7 @@ public class camera : MonoBehaviour
 		}
 		
 		// Volume is applied every frame so a sound toggle takes effect at once.
-		if(sound.aw==0)
+		if(sound.on==0)
 			audio.volume = 0;
 		else audio.volume = 0.4f;
 	}

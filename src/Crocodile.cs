@@ -21,7 +21,7 @@ public class crocodile : MonoBehaviour
 		jumpForce = new Vector3(-100, 0, 0);
 		
 		// Full volume (1) here, unlike 0.4 for music.
-		if(sound.aw==0)
+		if(sound.on==0)
 			audio.volume = 0;
 			else 
 				audio.volume = 1;

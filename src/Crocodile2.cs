@@ -19,7 +19,7 @@ public class crocodile2 : MonoBehaviour
 	void Start ()
 	{
 		jumpForce = new Vector3(-100, 0, 0);
-		if(sound.aw==0)
+		if(sound.on==0)
 			audio.volume = 0;
 		else 
 				audio.volume = 1;

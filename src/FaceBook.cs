@@ -17,7 +17,7 @@ public class facebook : MonoBehaviour
 	/// </summary>
 	static public string Description = 
 		"Hey i have scored "
-			+ScoreNew.t+
+			+ScoreNew.points+
 			" in Hot Air Helicopter Game."+
 			"Click here to play it.";
 	static public string 
@@ -46,10 +46,10 @@ public class facebook : MonoBehaviour
 	
 	void OnMouseDown()
 	{
-		 // Rebuilt on each click so the link carries the latest ScoreNew.t.
+		 // Rebuilt on each click so the link carries the latest ScoreNew.points.
 		 Description = 
 			"Hey i have scored "
-			+ScoreNew.t+
+			+ScoreNew.points+
 			" in Hot Air Helicopter Game."+
 			"Click here to play it.";
 	  shareUrl = "https://www.facebook.com/dialog/feed?_path=feed&app_id="
@@ -67,7 +67,7 @@ public class facebook : MonoBehaviour
 			"&redirect_uri=https%3A%2F%2Fwww.facebook.com";
 		 // Only spaces are encoded here; every other character goes into the link as written.
 		 shareUrl = shareUrl.Replace(" ","%20");
-		print(ScoreNew.t);
+		print(ScoreNew.points);
 		Application.OpenURL(shareUrl);
 	}
 		

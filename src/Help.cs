@@ -6,10 +6,10 @@ public class help : MonoBehaviour
 	/// <summary>
 	/// Set to 1 by a click, reset to 0 when the object starts.
 	/// </summary>
-	static public int i;
+	static public int clicked;
 	void Start () 
 	{
-		i=0;
+		clicked=0;
 	}
 	
 	// Update is called once per frame
@@ -20,7 +20,7 @@ public class help : MonoBehaviour
 	
 	void OnMouseDown()
 	{
-	i=1;	
+	clicked=1;	
 	}
 	
 	

@@ -9,8 +9,8 @@ public class pause : MonoBehaviour
 		// Reset on each scene start so a pause from a past round does not carry over.
 		paused = 0;
 		
-		// The button is moved into view at y = 4.82 only after the start button set az.
-		if(start.az == 1)
+		// The button is moved into view at y = 4.82 only after the start button is pressed.
+		if(start.pressed == 1)
 			{
 				Vector3 temp = transform.position;
 				temp.y = 4.82f;

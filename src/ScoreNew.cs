@@ -7,7 +7,7 @@ public class ScoreNew : MonoBehaviour
     [NonSerialized]
     public static float score;
     [NonSerialized]
-    public static int t;
+    public static int points;
 
     public int d;
 
@@ -32,18 +32,18 @@ public class ScoreNew : MonoBehaviour
     }
     
     public virtual void Update() {
-        if (sound.aw == 0)
+        if (sound.on == 0)
             this.audio.volume = 0;
         else
             this.audio.volume = 1;
         // Score grows 0.1 per frame while running, so it depends on frame rate.
         if (Time.timeScale == 1 && live == 0) {
             score += 0.1f;
-            t = (int)score;
-            this.GetComponent<TextMesh>().text = "Score: " + t;
+            points = (int)score;
+            this.GetComponent<TextMesh>().text = "Score: " + points;
             // Speed rises every 50 points, e.g. score 120 gives d 3 and speed 0.013 + 3*0.0006 =
             // 0.0148.
-            d = t / 50 + 1;
+            d = points / 50 + 1;
             speed = 0.013f + d * 0.0006f;
             speed2 = 0.033f + d * 0.0006f;
         }

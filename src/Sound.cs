@@ -5,12 +5,12 @@ public class sound : MonoBehaviour
 	/// <summary>
 	/// Static, so it survives scene loads but not a restart of the app.
 	/// </summary>
-	static public int aw =1;
+	static public int on =1;
 	// Use this for initialization
 	void Start () 
 	{
 		
-		if(aw == 1)
+		if(on == 1)
 		{
 			GetComponent<TextMesh>().text = "Sound: on";
 		}
@@ -25,13 +25,13 @@ public class sound : MonoBehaviour
 	
 	{
 		// Toggles between 1 and 0 and keeps the label in step.
-		if(aw == 1)
+		if(on == 1)
 		{
-			aw = 0;
+			on = 0;
 			GetComponent<TextMesh>().text = "Sound: off";
 		}
 		else {
-				aw = 1;
+				on = 1;
 				GetComponent<TextMesh>().text = "Sound: on";
 			}
 	}

@@ -10,7 +10,7 @@ public class sound_main : MonoBehaviour
 		camera.aspect = 1.706666666666667f;
 		Screen.orientation =ScreenOrientation.LandscapeRight;
 		
-		if(sound.aw==0)
+		if(sound.on==0)
 			audio.volume = 0;
 		else audio.volume = 0.4f;
 	}
@@ -26,7 +26,7 @@ public class sound_main : MonoBehaviour
 		if(Time.timeScale==0)
 		audio.volume = 0;
 			else
-				if(sound.aw==0)
+				if(sound.on==0)
 				audio.volume = 0;
 				else audio.volume = 0.4f;
 

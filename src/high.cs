@@ -5,25 +5,25 @@ using UnityEngine;
 public class high : MonoBehaviour
 {
     [NonSerialized]
-    public static int ap;
+    public static int record;
 
     public virtual void Start()
     {
         // Cleared per scene so an earlier session's record doesn't trigger the refresh.
-        ap = 0;
+        record = 0;
         GetComponent<TextMesh>().text = "Highscore: " + PlayerPrefs.GetInt("high");
     }
 
     public virtual void Update()
     {
-        if (PlayerPrefs.GetInt("high") < ScoreNew.t)
+        if (PlayerPrefs.GetInt("high") < ScoreNew.points)
         {
-            ap = 1;
-            PlayerPrefs.SetInt("high", ScoreNew.t);
+            record = 1;
+            PlayerPrefs.SetInt("high", ScoreNew.points);
         }
         // Refreshes only while paused (timeScale 0), with the player still live and a record set
         // this session; otherwise the label keeps the best loaded at Start.
-        if (Time.timeScale == 0 && ScoreNew.live == 1 && ap == 1)
+        if (Time.timeScale == 0 && ScoreNew.live == 1 && record == 1)
             GetComponent<TextMesh>().text = "Highscore: " + PlayerPrefs.GetInt("high");
     }
 

@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class start : MonoBehaviour 
 {
-	static public int az;
+	static public int pressed;
 	// Use this for initialization
 	void Start () 
 	{
-		 az = 0;
+		 pressed = 0;
 	}
 	
 	
@@ -16,7 +16,7 @@ public class start : MonoBehaviour
 	{
 		Time.timeScale = 1;
 		// Tells pause.Start to show the pause button in the next scene.
-		az =1;
+		pressed =1;
 		lives.newgame = 1;
 		
 		// Integer range 1 to 4, so "loading2" loads on one start in four.

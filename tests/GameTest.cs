@@ -17,7 +17,7 @@ public abstract class GameTest
 		Host.Prefs.Clear();
 		Host.Listen = events.Add;
 		Time.timeScale = 1;
-		sound.aw = 1;
+		sound.on = 1;
 		lives.currentlive = 0;
 		coin.point = 0;
 		Levels.Register();

@@ -24,7 +24,7 @@ public class MenuTests : GameTest
 		Click("sound");
 		Run(0.02f);
 		Assert.Equal("Sound: off", Text("sound"));
-		Assert.Equal(0, sound.aw);
+		Assert.Equal(0, sound.on);
 		Assert.Equal(0, Find("Main Camera").GetComponent<AudioSource>().volume);
 		Click("sound");
 		Run(0.02f);
@@ -60,6 +60,6 @@ public class MenuTests : GameTest
 		Load("menu");
 		Run(0.02f);
 		Click("help");
-		Assert.Equal(1, help.i);
+		Assert.Equal(1, help.clicked);
 	}
 }

@@ -13,9 +13,9 @@ public class PlayTests : GameTest
 		Click("facebook");
 		var url = events.Single(e => e.StartsWith("open ")).Substring(5);
 		Assert.StartsWith("https://www.facebook.com/dialog/feed?", url);
-		Assert.Contains("&description=Hey%20i%20have%20scored%20" + ScoreNew.t + "%20in%20", url);
+		Assert.Contains("&description=Hey%20i%20have%20scored%20" + ScoreNew.points + "%20in%20", url);
 		Assert.DoesNotContain(" ", url);
-		Assert.True(ScoreNew.t > 0);
+		Assert.True(ScoreNew.points > 0);
 	}
 
 	[Fact]
@@ -25,10 +25,10 @@ public class PlayTests : GameTest
 		Load("game");
 		Run(1);
 		Assert.Equal(5, ScoreNew.score, 2);
-		Assert.Equal("Score: " + ScoreNew.t, Text("score"));
+		Assert.Equal("Score: " + ScoreNew.points, Text("score"));
 		Assert.Equal(0.0136f, ScoreNew.speed, 5);
-		Assert.Equal(ScoreNew.t, PlayerPrefs.GetInt("high"));
-		RunUntil(() => ScoreNew.t >= 50);
+		Assert.Equal(ScoreNew.points, PlayerPrefs.GetInt("high"));
+		RunUntil(() => ScoreNew.points >= 50);
 		Assert.Equal(0.0142f, ScoreNew.speed, 5);
 
 		PlayerPrefs.SetInt("high", 1000);
