@@ -30,9 +30,9 @@ public class crocodile : MonoBehaviour
 	void OnCollisionEnter (Collision collision) {	
 	
 	
-	// Spawned coins carry the "(Clone)" suffix, so only those match; no sound when ScoreNew.live
+	// Spawned coins carry the "(Clone)" suffix, so only those match; no sound when ScoreNew.lost
 	// is 1.
-	if(collision.collider.name == "coin(Clone)" &&ScoreNew.live != 1)
+	if(collision.collider.name == "coin(Clone)" &&ScoreNew.lost != 1)
 	{
 		
 		audio.Play();

@@ -27,8 +27,8 @@ public class crocodile2 : MonoBehaviour
 	void OnCollisionEnter (Collision collision) {	
 	
 	
-	// Same coin match as crocodile; no sound when ScoreNew.live is 1.
-	if(collision.collider.name == "coin(Clone)" &&ScoreNew.live != 1)
+	// Same coin match as crocodile; no sound when ScoreNew.lost is 1.
+	if(collision.collider.name == "coin(Clone)" &&ScoreNew.lost != 1)
 	{
 		
 		audio.Play();

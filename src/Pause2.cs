@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class pause2 : MonoBehaviour 
 {
-	static public int pause;
+	static public int resumed;
 	// Use this for initialization
 	void Start ()
 	{
 		// Starts parked at y = 10, out of view.
-		pause = 0;
+		resumed = 0;
 		
 			Vector3 temp = transform.position;
 			temp.y = 10;
@@ -18,11 +18,11 @@ public class pause2 : MonoBehaviour
 	void OnMouseDown()
 	
 	{
-		// Acts only while the game is paused (timeScale 0) and ScoreNew.live is not 1.
-		if(Input.GetMouseButtonDown(0) && Time.timeScale == 0 && ScoreNew.live != 1)
+		// Acts only while the game is paused (timeScale 0) and ScoreNew.lost is not 1.
+		if(Input.GetMouseButtonDown(0) && Time.timeScale == 0 && ScoreNew.lost != 1)
 		{
 			
-			pause = 1;
+			resumed = 1;
 			Time.timeScale = 1;
 			Vector3 temp = transform.position;
 			temp.y = 10;

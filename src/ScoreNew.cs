@@ -16,7 +16,7 @@ public class ScoreNew : MonoBehaviour
     [NonSerialized]
     public static float speed;
     [NonSerialized]
-    public static int live;
+    public static int lost;
     [NonSerialized]
     public static float speed2;
 
@@ -25,7 +25,7 @@ public class ScoreNew : MonoBehaviour
         if (lives.max == lives.currentlive)
             score = 0;
         flag = 0;
-        live = 0;
+        lost = 0;
         this.GetComponent<TextMesh>().text = "Score: " + score;
         speed = 0.013f;
         speed2 = 0.033f;
@@ -37,7 +37,7 @@ public class ScoreNew : MonoBehaviour
         else
             this.audio.volume = 1;
         // Score grows 0.1 per frame while running, so it depends on frame rate.
-        if (Time.timeScale == 1 && live == 0) {
+        if (Time.timeScale == 1 && lost == 0) {
             score += 0.1f;
             points = (int)score;
             this.GetComponent<TextMesh>().text = "Score: " + points;
@@ -47,8 +47,8 @@ public class ScoreNew : MonoBehaviour
             speed = 0.013f + d * 0.0006f;
             speed2 = 0.033f + d * 0.0006f;
         }
-        // The flag makes the sound play once when live turns 1.
-        if (live == 1 && flag == 0) {
+        // The flag makes the sound play once when lost turns 1.
+        if (lost == 1 && flag == 0) {
             flag = 1;
             this.audio.Play();
         }

@@ -16,8 +16,8 @@ public class coin : MonoBehaviour
     public virtual void Update() {
         if (transform.position.y <= -8)
             Destroy(gameObject);
-        // A magnet pulls only coins at or below y 1.3, and only while live is not 1.
-        if (magnet.power != 0 && transform.position.y <= 1.3f && ScoreNew.live != 1) {
+        // A magnet pulls only coins at or below y 1.3, and only while lost is not 1.
+        if (magnet.power != 0 && transform.position.y <= 1.3f && ScoreNew.lost != 1) {
             transform.position = new Vector3(
                 Mathf.Lerp(transform.position.x, player.transform.position.x, 8 * Time.deltaTime),
                 Mathf.Lerp(transform.position.y, player.transform.position.y, 8 * Time.deltaTime),

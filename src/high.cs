@@ -21,9 +21,9 @@ public class high : MonoBehaviour
             record = 1;
             PlayerPrefs.SetInt("high", ScoreNew.points);
         }
-        // Refreshes only while paused (timeScale 0), with the player still live and a record set
+        // Refreshes only while paused (timeScale 0), with a life just lost and a record set
         // this session; otherwise the label keeps the best loaded at Start.
-        if (Time.timeScale == 0 && ScoreNew.live == 1 && record == 1)
+        if (Time.timeScale == 0 && ScoreNew.lost == 1 && record == 1)
             GetComponent<TextMesh>().text = "Highscore: " + PlayerPrefs.GetInt("high");
     }
 

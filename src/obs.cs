@@ -42,7 +42,7 @@ public class obs : MonoBehaviour
             if (flag == 0) {
                 flag = 1;
                 lives.currentlive--;
-                ScoreNew.live = 1;
+                ScoreNew.lost = 1;
                 Time.timeScale = 0;
                 // At zero lives the first-run keys are cleared so the starter items are given
                 // again, and a new game is marked.

@@ -45,7 +45,7 @@ public class ObstacleTests : GameTest
 		Assert.Equal(1, lives.currentlive);
 		Assert.Null(Find("damage1"));
 		Assert.NotNull(Find("damage0"));
-		Assert.Equal(1, ScoreNew.live);
+		Assert.Equal(1, ScoreNew.lost);
 		Assert.Equal(0, Time.timeScale);
 		Run(1);
 		Assert.Single(events, "sound score 1");
